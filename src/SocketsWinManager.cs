@@ -84,7 +84,7 @@ public class SocketsWinManager : MonoBehaviour
             if (kv.Value) correctCount++;
 
         // Every listed socket must hold a correct item; an empty list never wins.
-        if (correctCount >= sockets.Count && sockets.Count > 0)
+        if (correctCount >= socketCorrect.Count && socketCorrect.Count > 0)
         {
             won = true;
 
