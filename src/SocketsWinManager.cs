@@ -49,8 +49,7 @@ public class SocketsWinManager : MonoBehaviour
         // The ItemId may sit on a parent of the grabbed object.
         var item = args.interactableObject?.transform.GetComponentInParent<ItemId>();
 
-        bool correct = IsCorrect(socket, item);
-        socketCorrect[socket] = correct;
+        socketCorrect[socket] = IsCorrect(socket, item);
 
         CheckWin();
     }
